@@ -193,4 +193,30 @@ namespace GridGrouping
 				this.Children[0].Selected = true;
 		}
 	}
+
+	internal class ChildWrapperItem : INotifyPropertyChanged
+	{
+		private bool selected;
+
+		public ChildWrapperItem(string val)
+		{
+			this.Value = val;
+		}
+
+		public bool Selected
+		{
+			get { return this.selected; }
+			set
+			{
+				if (this.selected == value)
+					return;
+				this.selected = value;
+				this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Selected"));
+			}
+		}
+
+		public string Value { get; }
+
+		public event PropertyChangedEventHandler PropertyChanged;
+	}
 }
