@@ -82,10 +82,10 @@ namespace GridGrouping
 				e.TableControl.RaiseCheckBoxClick(i, e.Inner.ColIndex, null);
 			}
 
-			Syncfusion.Windows.Forms.Grid.Grouping.GridTableCellStyleInfo it =
+			Syncfusion.Windows.Forms.Grid.Grouping.GridTableCellStyleInfo style =
 				e.TableControl.GetTableViewStyleInfo(e.Inner.RowIndex, e.Inner.ColIndex);
 
-			ChildWrapperItem wrapper = it.TableCellIdentity.DisplayElement.GetRecord().GetData() as ChildWrapperItem;
+			ChildWrapperItem wrapper = style.TableCellIdentity.DisplayElement.GetRecord().GetData() as ChildWrapperItem;
 			wrapper.Selected = true;
 
 			this.gridGroupingControl1.TableControl.Refresh();
