@@ -19,7 +19,7 @@ namespace GridGrouping
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			this.gridGroupingControl1.GridVisualStyles = Syncfusion.Windows.Forms.GridVisualStyles.Office2007Blue;
-			this.gridGroupingControl1.QueryCellStyleInfo += GridGroupingAdv_QueryCellStyleInfo;
+			this.gridGroupingControl1.QueryCellStyleInfo += GridGroupingControl1_QueryCellStyleInfo;
 			this.gridGroupingControl1.TableControlCheckBoxClick +=
 				new Syncfusion.Windows.Forms.Grid.Grouping.GridTableControlCellClickEventHandler(
 					this.GridGroupingControl1_TableControlCheckBoxClick);
@@ -94,7 +94,7 @@ namespace GridGrouping
 			e.Inner.Cancel = true;
 		}
 
-		private void GridGroupingAdv_QueryCellStyleInfo(object sender, Syncfusion.Windows.Forms.Grid.Grouping.GridTableCellStyleInfoEventArgs e)
+		private void GridGroupingControl1_QueryCellStyleInfo(object sender, Syncfusion.Windows.Forms.Grid.Grouping.GridTableCellStyleInfoEventArgs e)
 		{
 		}
 	}
